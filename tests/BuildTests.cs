@@ -29,6 +29,7 @@ public class BuildTests
 		Assert.Equal("bíceps braquial", translate.TranslateName(biceps, (int)LANG.SP)[0]);
 		Assert.Equal("zweiköpfiger Armmuskel", translate.TranslateName(biceps, (int)LANG.DE)[0]);
 		Assert.Contains("Ellenbogen", translate.TranslateName(biceps, (int)LANG.DE)[1]);
+		Assert.Equal("Kaumuskel", translate.TranslateQuizName("Masseter", 1, (int)LANG.DE));
 		Assert.Equal(new[] { "spleen", "information is not available!" }, translate.TranslateName(Part("Muscular", "Abdomen", "Spleen"), (int)LANG.FR));
 	}
 }

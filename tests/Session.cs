@@ -9,6 +9,12 @@ using Xunit;
 
 public class Session
 {
+	// The app's icons and buttons on a 1024x768 screen.
+	public const string Back = "tap 976 107", Solid = "tap 976 207", Fade = "tap 976 307", Hide = "tap 976 407";
+	public const string Sound = "tap 976 507", Flag = "tap 976 605", Help = "tap 976 720", Exit = "tap 47 720";
+	public const string Search = "tap 47 107", Quiz = "tap 47 207", Option = "tap 47 307", Info = "tap 47 407", Action = "tap 47 507";
+	public const string CloseBox = "tap 964 414", Done = "tap 362 743", Leave = "tap 682 743";
+
 	public readonly string DataPath;
 	readonly StringWriter output = new StringWriter();
 	readonly AtlasHost host;
@@ -17,6 +23,14 @@ public class Session
 	{
 		DataPath = dataPath ?? Path.Combine(Path.GetTempPath(), "atlas-test-" + Guid.NewGuid().ToString("N"));
 		host = new AtlasHost(DataPath, 1024, 768, output);
+	}
+
+	// The app after the menu's Overview.
+	public static Session Overview()
+	{
+		Session app = new Session();
+		app.Run("click but1");
+		return app;
 	}
 
 	// What the commands printed.

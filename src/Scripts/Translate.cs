@@ -429,7 +429,7 @@ public class Translate
 		string realname = string.Empty;
 		string tmpptn = string.Empty;
 		char lastChar = testName [testName.Length - 1];
-		if (lastChar == 'l' || lastChar == 'r') {
+		if ((lastChar == 'l' || lastChar == 'r') && !char.IsLetter (testName [testName.Length - 2])) {
 			tmpptn = testName.Substring(0, testName.Length - 2);	//remove _l or _r
 		}else if (lastChar == ' ') {
 			tmpptn = testName.Substring (0, testName.Length - 1);

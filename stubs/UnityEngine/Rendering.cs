@@ -65,7 +65,8 @@ namespace UnityEngine
 
 	public class Collider : Component
 	{
-		// Where the ray enters the unit cube, in units along it; -1 where it misses.
+		// Where the ray enters the unit cube, in units along it; -1 where it misses or, as in
+		// Unity, where it starts inside.
 		internal float Hit(Ray ray)
 		{
 			Vector3 o = transform.InverseTransformPoint(ray.origin);
@@ -83,7 +84,7 @@ namespace UnityEngine
 				near = Math.Max(near, Math.Min(t1, t2));
 				far = Math.Min(far, Math.Max(t1, t2));
 			}
-			return near <= far ? (float)near : -1;
+			return near > 0 && near <= far ? (float)near : -1;
 		}
 	}
 
