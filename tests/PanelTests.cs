@@ -70,6 +70,12 @@ public class PanelTests
 		Assert.DoesNotContain(app.Run("type de", "screen"), l => l.EndsWith("\"go to\""));
 	}
 
+	// What a saved view holds: the parts as they show, the camera and the model's rotation.
+	static string[] View(string[] screen)
+	{
+		return screen.Where(l => l.StartsWith("part ") || l.StartsWith("camera") || l.StartsWith("model")).ToArray();
+	}
+
 	[Fact]
 	public void ASavedViewLoadsBackAndItsNameOutlivesARestart()
 	{
@@ -88,15 +94,12 @@ public class PanelTests
 		Assert.True(File.Exists(Path.Combine(app.DataPath, "Slot0")));
 
 		Session restarted = app.Restart();
-		restarted.Run("click but1", Session.Option);
-		Assert.Contains("gui button 12 484 230 60 \"arm view\" color=gray", restarted.Screen());
-		string[] unsaved = restarted.Run(Slot1, Load, Session.CloseBox, "screen");
-		Assert.Contains("camera 0.00 0.00 -5.00", unsaved);
-		Assert.Contains(unsaved, l => l.Contains("/Femur L\" Skeletal"));
+		string[] turned = View(restarted.Run("click but1", "drag 300 400 400 400", "screen"));
+		Assert.Contains("gui button 12 484 230 60 \"arm view\" color=gray", restarted.Run(Session.Option, "screen"));
+		Assert.Equal(turned, View(restarted.Run(Slot1, Load, Session.CloseBox, "screen")));
 
 		string[] loaded = restarted.Run(Session.Option, Slot0, Load, Session.CloseBox, "screen");
-		string[] view = { "part ", "camera", "model" };
-		Assert.Equal(saved.Where(l => view.Any(l.StartsWith)), loaded.Where(l => view.Any(l.StartsWith)));
+		Assert.Equal(View(saved), View(loaded));
 		Assert.Contains(loaded, l => l.Contains("/Tibia L\" Transparency"));
 	}
 

@@ -82,10 +82,10 @@ namespace UnityEngine
 	{
 		public string Kind;
 		public Rect Rect;
-		public Rect Clip;
 		public string Text;
 		public Color Color;
-		public bool InWindow;
+		internal Rect Clip;
+		internal bool InWindow;
 
 		internal bool Takes { get { return Kind == "button" || Kind == "field" || Kind == "window"; } }
 		public bool Visible { get { return Rect.x < Clip.x + Clip.width && Clip.x < Rect.x + Rect.width && Rect.y < Clip.y + Clip.height && Clip.y < Rect.y + Rect.height; } }
@@ -131,7 +131,7 @@ namespace UnityEngine
 			Draw("window", clientRect, text);
 			Area(clientRect, Vector2.zero);
 			func(id);
-			EndScrollView();
+			areas.RemoveAt(areas.Count - 1);
 			inWindow = false;
 			return clientRect;
 		}

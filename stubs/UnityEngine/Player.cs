@@ -38,6 +38,7 @@ namespace UnityEngine
 		public static void Frame(params Touch[] touches)
 		{
 			Input.touches = touches;
+			// The GUI takes its taps from one finger only.
 			Touch tap = touches.Length == 1 ? touches[0] : new Touch { phase = TouchPhase.Canceled };
 			Vector2 at = new Vector2(tap.position.x, Screen.height - tap.position.y);
 			GUI.BeginFrame(tap.phase == TouchPhase.Began ? at : (Vector2?)null, tap.phase == TouchPhase.Ended ? at : (Vector2?)null);
