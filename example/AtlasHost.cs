@@ -218,7 +218,7 @@ public class AtlasHost
 			}
 		}
 		foreach (Renderer part in anatomy.GetComponentsInChildren<Renderer>()) {
-			PrintPart(part);
+			PrintPart(part, Camera.main);
 		}
 		Vector3 cam = Camera.main.transform.position;
 		Vector3 model = anatomy.transform.eulerAngles;
@@ -227,14 +227,14 @@ public class AtlasHost
 	}
 
 	// Where a part shows, as a screen rectangle from the top left.
-	void PrintPart(Renderer part)
+	void PrintPart(Renderer part, Camera camera)
 	{
 		Bounds b = part.bounds;
 		List<Vector3> corners = new List<Vector3>();
 		foreach (float x in new[] { b.min.x, b.max.x }) {
 			foreach (float y in new[] { b.min.y, b.max.y }) {
 				foreach (float z in new[] { b.min.z, b.max.z }) {
-					corners.Add(Camera.main.WorldToScreenPoint(new Vector3(x, y, z)));
+					corners.Add(camera.WorldToScreenPoint(new Vector3(x, y, z)));
 				}
 			}
 		}

@@ -72,20 +72,7 @@ namespace UnityEngine
 		// As in Unity, only the objects that are active in the hierarchy.
 		public T[] GetComponentsInChildren<T>()
 		{
-			List<T> found = new List<T>();
-			Collect(found);
-			return found.ToArray();
-		}
-
-		void Collect<T>(List<T> found)
-		{
-			if (!activeInHierarchy) {
-				return;
-			}
-			found.AddRange(components.OfType<T>());
-			foreach (Transform child in transform) {
-				child.gameObject.Collect(found);
-			}
+			return Player.Tree(this).Where(go => go.activeInHierarchy).SelectMany(go => go.components.OfType<T>()).ToArray();
 		}
 
 		public static GameObject Find(string name)

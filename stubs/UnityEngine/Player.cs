@@ -68,7 +68,7 @@ namespace UnityEngine
 			return roots.ToArray().SelectMany(Tree);
 		}
 
-		static IEnumerable<GameObject> Tree(GameObject go)
+		internal static IEnumerable<GameObject> Tree(GameObject go)
 		{
 			yield return go;
 			foreach (Transform child in go.transform) {
