@@ -71,6 +71,9 @@ public class QuizAndMovieTests
 
 		app.Run("click butclose");
 		app.TapPart("Femur L");
-		Assert.Contains(app.Screen(), l => l.EndsWith("\"action\""));
+		Assert.DoesNotContain(app.Screen(), l => l.EndsWith("\"action\""));
+		app.TapPart("Biceps brachii (long head) L");
+		app.Run(Session.Search, "tap 260 486", "type delt", "tap 50 536", Session.CloseBox);
+		Assert.DoesNotContain(app.Screen(), l => l.EndsWith("\"action\""));
 	}
 }

@@ -1514,6 +1514,7 @@ public class AppRoot : MonoBehaviour {
 		findObject = mSelectedObject;
 		
 		mCurSysID = -1;
+		mActionStr = "Not Available";
 		
 		while(findObject.transform.parent != null)
 		{
@@ -2015,6 +2016,7 @@ public class AppRoot : MonoBehaviour {
 		if(myselectedObjectDetail!= null)
 		{
 			mSelectedObject = myselectedObjectDetail;
+			mActionStr = "Not Available";
 			mTransform.ResetAll();
 
 
