@@ -827,7 +827,7 @@ public class AppRoot : MonoBehaviour {
 						QuizBoxInfo = false;
 
 					}else{
-							float passPer = (((float)QuizCorrCount)/((float)QuizNum));
+							float passPer = ((float)QuizCorrCount)/QuizNum;
 							if(passPer > 0.8)
 							{
 								QuizFinalString = "<color=#00ff00ff>" + langinfo.welldonenames[mLang] +  "</color>" + langinfo.youscorenames[mLang] + QuizCorrCount + langinfo.outofnames[mLang] + QuizNum;
@@ -1694,7 +1694,7 @@ public class AppRoot : MonoBehaviour {
 	
 	private void LoadData()
 	{
-		GameObject sysParObj = null;;
+		GameObject sysParObj = null;
 		string filename;
 		string str;
 		bool isFinished = false;
@@ -1972,32 +1972,32 @@ public class AppRoot : MonoBehaviour {
 		// skeleton is always loaded
 		if(category == "S.")
 		{
-			myselectedObject = (mGORoot.transform.Find("Skeletal").transform).gameObject;
+			myselectedObject = mGORoot.transform.Find("Skeletal").gameObject;
 		}else if(category == "M.")
 		{
-			myselectedObject = (mGORoot.transform.Find("Muscular").transform).gameObject;
+			myselectedObject = mGORoot.transform.Find("Muscular").gameObject;
 		}else if(category == "C.")
 		{
-			myselectedObject = (mGORoot.transform.Find("Circulatory").transform).gameObject;
+			myselectedObject = mGORoot.transform.Find("Circulatory").gameObject;
 		}else if(category == "D.")
 		{
-			myselectedObject = (mGORoot.transform.Find("Digestive").transform).gameObject;
+			myselectedObject = mGORoot.transform.Find("Digestive").gameObject;
 		}else if(category == "N.")
 		{
-			myselectedObject = (mGORoot.transform.Find("Nervous").transform).gameObject;
+			myselectedObject = mGORoot.transform.Find("Nervous").gameObject;
 		}else if(category == "R.")
 		{
-			myselectedObject = (mGORoot.transform.Find("Respiratory").transform).gameObject;
+			myselectedObject = mGORoot.transform.Find("Respiratory").gameObject;
 		}else if(category == "U.")
 		{
-			myselectedObject = (mGORoot.transform.Find("Urogenital").transform).gameObject;
+			myselectedObject = mGORoot.transform.Find("Urogenital").gameObject;
 		}else{
-			myselectedObject = (mGORoot.transform.Find("Circulatory").transform).gameObject;
+			myselectedObject = mGORoot.transform.Find("Circulatory").gameObject;
 		}
 
 		if(myselectedObject == null) return;
-		MySetActiveRecursively((mGORoot.transform.Find("Skeletal")).gameObject, true);
-		MySetActiveRecursively(myselectedObject.gameObject, true);
+		MySetActiveRecursively(mGORoot.transform.Find("Skeletal").gameObject, true);
+		MySetActiveRecursively(myselectedObject, true);
 
 		foreach (Transform t in myselectedObject.GetComponentsInChildren<Transform>())
 		{
@@ -2210,7 +2210,7 @@ public class AppRoot : MonoBehaviour {
 
 
 		
-		Bounds mybound = new Bounds(Vector3.zero, Vector3.zero);;
+		Bounds mybound = new Bounds(Vector3.zero, Vector3.zero);
 		
 		cNum = 0;
 		foreach (Transform t in sysChildObj.GetComponentsInChildren<Transform>())
@@ -2932,7 +2932,7 @@ public class AppRoot : MonoBehaviour {
 		RaycastHit hit;
 		if(Physics.Raycast(ray, out hit, 1000)) 
 		{
-			GameObject selectedObject = (GameObject)hit.collider.gameObject;
+			GameObject selectedObject = hit.collider.gameObject;
 			SelectedObject = selectedObject;
 			Debug.Log(selectedObject.transform.position.ToString());
 			GetActionNames();
@@ -2947,7 +2947,7 @@ public class AppRoot : MonoBehaviour {
 		RaycastHit hit;
 		if(Physics.Raycast(ray, out hit, 1000)) 
 		{
-			GameObject selectedObject = (GameObject)hit.collider.gameObject;
+			GameObject selectedObject = hit.collider.gameObject;
 			SelectedObject = selectedObject;
 			GetActionNames();
 			return;
@@ -2960,7 +2960,7 @@ public class AppRoot : MonoBehaviour {
 		ray = Camera.main.ScreenPointToRay(gg);
 		if(Physics.Raycast(ray, out hit, 1000)) 
 		{
-			GameObject selectedObject = (GameObject)hit.collider.gameObject;
+			GameObject selectedObject = hit.collider.gameObject;
 			SelectedObject = selectedObject;
 			GetActionNames();
 			return;
@@ -2971,7 +2971,7 @@ public class AppRoot : MonoBehaviour {
 		ray = Camera.main.ScreenPointToRay(gg);
 		if(Physics.Raycast(ray, out hit, 1000)) 
 		{
-			GameObject selectedObject = (GameObject)hit.collider.gameObject;
+			GameObject selectedObject = hit.collider.gameObject;
 			SelectedObject = selectedObject;
 			GetActionNames();
 			return;
@@ -2982,7 +2982,7 @@ public class AppRoot : MonoBehaviour {
 		ray = Camera.main.ScreenPointToRay(gg);
 		if(Physics.Raycast(ray, out hit, 1000)) 
 		{
-			GameObject selectedObject = (GameObject)hit.collider.gameObject;
+			GameObject selectedObject = hit.collider.gameObject;
 			SelectedObject = selectedObject;
 			GetActionNames();
 			return;
@@ -2993,7 +2993,7 @@ public class AppRoot : MonoBehaviour {
 		ray = Camera.main.ScreenPointToRay(gg);
 		if(Physics.Raycast(ray, out hit, 1000)) 
 		{
-			GameObject selectedObject = (GameObject)hit.collider.gameObject;
+			GameObject selectedObject = hit.collider.gameObject;
 			SelectedObject = selectedObject;
 			GetActionNames();
 			return;
@@ -3007,7 +3007,7 @@ public class AppRoot : MonoBehaviour {
 	private void EnableMuscleObject()
 	{
 		if(mLoadIndex%10 != 0) return;
-		int index = (int)(mLoadIndex/10);
+		int index = mLoadIndex/10;
 		if ( index >= mMaxIndex ) 
 			return;
 		GameObject myMObj = mGORoot.transform.Find("Muscular").gameObject;
@@ -3028,7 +3028,7 @@ public class AppRoot : MonoBehaviour {
 	private void LoadObjects()
 	{
 		if(mLoadIndex%10 != 0) return;
-		int index = (int)(mLoadIndex/10);
+		int index = mLoadIndex/10;
 		if ( index >= mMaxIndex ) 
 			return;
 	}

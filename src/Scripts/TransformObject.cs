@@ -256,7 +256,7 @@ public class TransformObject
 					}
 					//Zoom out
 					else{	
-						if((float)Camera.main.transform.position.z > (zMin+zStep)){
+						if(Camera.main.transform.position.z > (zMin+zStep)){
 							speedModifier = twofingerDist/dist;
 							tmpPos = oldcamPos - camForward*zStep * (speedModifier-1);
 						}
