@@ -207,35 +207,35 @@ public class UIControl : MonoBehaviour {
 		if (mShowQuitBox) {
 			int iw;
 			int ih;
-			int iBoderOffset;
+			int iBorderOffset;
 			GUIStyle style = new GUIStyle(GUI.skin.box);
 			if (Screen.width > 2000 || Screen.height > 2000) {
 				style.fontSize = 55;
 				iw = 300;
 				ih = 100;
-				iBoderOffset = 300;
+				iBorderOffset = 300;
 			} else if (Screen.width > 1400 || Screen.height > 1400) {
 				style.fontSize = 45;
 				iw = 200;
 				ih = 80;
-				iBoderOffset = 200;
+				iBorderOffset = 200;
 			} else if (Screen.width > 850 || Screen.height > 850) {
 				style.fontSize = 35;
 				iw = 160;
 				ih = 60;
-				iBoderOffset = 80;
+				iBorderOffset = 80;
 			} else {
 				style.fontSize = 25;
 				iw = 100;
 				ih = 40;
-				iBoderOffset = 40;
+				iBorderOffset = 40;
 			}
 			style.normal.textColor = Color.white;
 			style.alignment = TextAnchor.UpperCenter;
 			style.wordWrap = true;	
 			style.richText = true;
 			GUI.skin.box.normal.background = texBack;  		
-			GUI.Box(new Rect(iBoderOffset, Screen.height/2 - ih*4, Screen.width - 2*iBoderOffset, ih*8),"This app needs your support!\nCould you give us a kind review and rating?", style);
+			GUI.Box(new Rect(iBorderOffset, Screen.height/2 - ih*4, Screen.width - 2*iBorderOffset, ih*8),"This app needs your support!\nCould you give us a kind review and rating?", style);
 		
 			if (GUI.Button(new Rect(Screen.width/2-iw-ih, Screen.height/2+ih*2, iw, ih),mYESIcon,"label")) {
 				PlayerPrefs.SetInt ("RATE", 1);
@@ -255,7 +255,7 @@ public class UIControl : MonoBehaviour {
 			int iw = 70;
 
 			int iw3;
-			int iboderOffset;
+			int iborderOffset;
 
 			GUIStyle style2 = new GUIStyle(GUI.skin.label);
 			style2.alignment = TextAnchor.MiddleLeft;
@@ -265,23 +265,23 @@ public class UIControl : MonoBehaviour {
 			if (Screen.width > 2000 || Screen.height > 2000) {
 				style3.fontSize = 55;
 				iw3 = 300;
-				iboderOffset = 100;
-				iboderOffset = 300;
+				iborderOffset = 100;
+				iborderOffset = 300;
 			} else if (Screen.width > 1400 || Screen.height > 1400) {
 				style3.fontSize = 45;
 				iw3 = 200;
-				iboderOffset = 80;
-				iboderOffset = 200;
+				iborderOffset = 80;
+				iborderOffset = 200;
 			} else if (Screen.width > 850 || Screen.height > 850) {
 				style3.fontSize = 35;
 				iw3 = 160;
-				iboderOffset = 60;
-				iboderOffset = 80;
+				iborderOffset = 60;
+				iborderOffset = 80;
 			} else {
 				style3.fontSize = 25;
 				iw3 = 100;
-				iboderOffset = 40;
-				iboderOffset = 40;
+				iborderOffset = 40;
+				iborderOffset = 40;
 			}
 			style3.normal.textColor = Color.white;
 			style3.alignment = TextAnchor.UpperCenter;

@@ -105,7 +105,7 @@ public class AppRoot : MonoBehaviour {
 	private string [] saveNames = null;
 	private string saveDir = null;
 	public List <int> LoadSystemIDs = null;
-	private bool GenedrSwapped = false;
+	private bool GenderSwapped = false;
 
 	// quiz variables
 	private bool QuizMode = false;
@@ -189,7 +189,7 @@ public class AppRoot : MonoBehaviour {
 		TransMatArr = new List<Material>();
 
 		LoadSystemIDs = new List<int>();
-		GenedrSwapped =false;
+		GenderSwapped =false;
 		mMuscleSystemLoad = true;
 		FileNameText = string.Empty;
 
@@ -1198,10 +1198,10 @@ public class AppRoot : MonoBehaviour {
 				mLoadIndex++;
 				if(mLoadIndex > mMaxIndex * 10)
 				{
-					if(GenedrSwapped)
+					if(GenderSwapped)
 					{
 						mLoadIndex = -1;
-						GenedrSwapped = false;
+						GenderSwapped = false;
 					}else{
 						LoadSystemIDs.RemoveAt(0);
 						if(LoadSystemIDs.Count == 0)
@@ -1351,7 +1351,7 @@ public class AppRoot : MonoBehaviour {
 			GUI.Box(new Rect(10, 45, 150, 360), mHelpTouchIcon, "label");
 			GUI.Label(new Rect(180, 55, Screen.width - 200, 45), langinfo.selectnames[mLang], itemStyle);
 			GUI.Label(new Rect(180, 135, Screen.width - 200, 45), langinfo.rotatenames[mLang], itemStyle);
-			GUI.Label(new Rect(180, 215, Screen.width - 200, 45), langinfo.zoomames[mLang], itemStyle);
+			GUI.Label(new Rect(180, 215, Screen.width - 200, 45), langinfo.zoomnames[mLang], itemStyle);
 			GUI.Label(new Rect(180, 295, Screen.width - 200, 45), langinfo.pannames[mLang], itemStyle);
 
 			GUI.Label(new Rect(10, 345, viewWidth, headerHeight), langinfo.sidenames[mLang], sectionStyle);
@@ -2443,7 +2443,7 @@ public class AppRoot : MonoBehaviour {
 			
 			if (mIndex >= 0) {
 				mBoxTitle = boneinfo.names[mIndex];
-				mdetail = boneinfo.deltails[mIndex];
+				mdetail = boneinfo.details[mIndex];
 				return;
 			}
 
@@ -2456,7 +2456,7 @@ public class AppRoot : MonoBehaviour {
 			}
 			if (mIndex >= 0) {
 				mBoxTitle = boneinfo.names[mIndex];
-				mdetail = boneinfo.deltails[mIndex];
+				mdetail = boneinfo.details[mIndex];
 				return;
 			}
 		}
@@ -2476,7 +2476,7 @@ public class AppRoot : MonoBehaviour {
 			}
 			if (mIndex >= 0) {
 				mBoxTitle = muscleinfo.names[mIndex];
-				mdetail = muscleinfo.deltails[mIndex];
+				mdetail = muscleinfo.details[mIndex];
 				return;
 			}
 			
@@ -2499,7 +2499,7 @@ public class AppRoot : MonoBehaviour {
 			}
 			if (mIndex >= 0) {
 				mBoxTitle = organinfo.names[mIndex];
-				mdetail = organinfo.deltails[mIndex];
+				mdetail = organinfo.details[mIndex];
 				return;
 			}
 
@@ -2525,7 +2525,7 @@ public class AppRoot : MonoBehaviour {
 			}
 			if (mIndex >= 0) {
 				mBoxTitle = organinfo.names[mIndex];
-				mdetail = organinfo.deltails[mIndex];
+				mdetail = organinfo.details[mIndex];
 				return;
 			}
 			
@@ -2540,7 +2540,7 @@ public class AppRoot : MonoBehaviour {
 			}
 			if (mIndex >= 0) {
 				mBoxTitle = organinfo.names[mIndex];
-				mdetail = organinfo.deltails[mIndex];
+				mdetail = organinfo.details[mIndex];
 				return;
 			}
 			

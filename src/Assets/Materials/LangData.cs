@@ -8,7 +8,7 @@ public class LangData
 	public string[] touchnames = {"Touch controls","Commandes tactiles", "controles táctiles", "Touch-Steuerung"};
 	public string[] selectnames = {"Select object", "objet sélect", "seleccione objeto", "objekt wählen"};
 	public string[] rotatenames = {"Rotate models", "pivoter des modèles", "rotar modelos", "rotieren Modelle"};
-	public string[] zoomames = {"Zoom in or out", "Zoom avant ou arrière", "Acercar o alejar", "Vergrößern oder Verkleinern"};
+	public string[] zoomnames = {"Zoom in or out", "Zoom avant ou arrière", "Acercar o alejar", "Vergrößern oder Verkleinern"};
 	public string[] pannames = {"Pan left or right", "Pan gauche ou à droite", "traslado izquierda o derecho", "Übertragungs links oder rechts"};
 	public string[] sidenames = {"Side buttons", "Boutons latéraux", "botones laterales", "Seitentasten"};
 	public string[] resetnames = {"Restore view to initial state", "Restaurer vue de l'état initial", "Restaurar vistas a estado inicial", "zum Ausgangszustand zurückzusetzen"};

@@ -33,7 +33,7 @@ public class BoneData
 ,"calcaneus"
 };
 
-    public string[] deltails = {"Short description\nFlat bone of the forehead that forms the front of the skull and the roof of the orbits."
+    public string[] details = {"Short description\nFlat bone of the forehead that forms the front of the skull and the roof of the orbits."
 ,"Short description\nOne of the two flat bones that form the sides and the roof of the skull."
 ,"Short description\nBone of the side and the base of the skull that holds the organs of hearing and balance."
 ,"Short description\nBone of the back and the base of the skull, pierced by the foramen magnum for the spinal cord."

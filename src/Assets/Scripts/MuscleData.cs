@@ -348,7 +348,7 @@ public class MuscleData
 ,"Not Available"
 };
 
-    public string[] deltails = {"<color=#ffff00ff>ORIGIN</color>: Plantar aponeurosis \n\n<color=#ffff00ff>INSERTION</color>: Fifth toe or Phalanges \n\n"
+    public string[] details = {"<color=#ffff00ff>ORIGIN</color>: Plantar aponeurosis \n\n<color=#ffff00ff>INSERTION</color>: Fifth toe or Phalanges \n\n"
 +"<color=#ffff00ff>NERVE</color>: lateral plantar nerve \n\n<color=#ffff00ff>ACTIONS</color>: flex and abduct the fifth toe"
 ,
 "<color=#ffff00ff>ORIGIN</color>: pisiform \n\n<color=#ffff00ff>INSERTION</color>: base of the proximal phalanx of the 5th "

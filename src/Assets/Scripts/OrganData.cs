@@ -7,7 +7,7 @@ public class OrganData
 ,"trachea"
 };
 
-    public string[] deltails = {"Muscular organ in the middle of the chest that pumps the blood through the vessels of the body."
+    public string[] details = {"Muscular organ in the middle of the chest that pumps the blood through the vessels of the body."
 ,"Hollow organ between the esophagus and the duodenum where food is mixed and digested by acid and enzymes."
 ,"Tube of cartilage rings that carries air from the larynx to the bronchi."
 };
