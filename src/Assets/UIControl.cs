@@ -250,7 +250,7 @@ public class UIControl : MonoBehaviour {
 		}
 
 		if (mshowLangBox) {
-			Texture2D icon11;
+			Texture2D checkIcon;
 			int iStart = 100;
 			int iw = 70;
 
@@ -313,11 +313,11 @@ public class UIControl : MonoBehaviour {
 				style.fontSize = 25;
 			}
 			if (approot.mLang == 0)
-				icon11 = mCheckedIcon;
+				checkIcon = mCheckedIcon;
 			else
-				icon11 = mUnCheckedIcon;
+				checkIcon = mUnCheckedIcon;
 
-			if (GUI.Button(new Rect(50, iStart, iw, iw), icon11, "label")) {
+			if (GUI.Button(new Rect(50, iStart, iw, iw), checkIcon, "label")) {
 				approot.mLang = 0;
 				PlayerPrefs.SetInt ("LANGUAGE", approot.mLang);
 				PlayerPrefs.Save ();
@@ -335,10 +335,10 @@ public class UIControl : MonoBehaviour {
 
 
 			if (approot.mLang == 1)
-				icon11 = mCheckedIcon;
+				checkIcon = mCheckedIcon;
 			else
-				icon11 = mUnCheckedIcon;
-			if (GUI.Button(new Rect(50, iStart+offset+iw, iw, iw), icon11, "label")) {
+				checkIcon = mUnCheckedIcon;
+			if (GUI.Button(new Rect(50, iStart+offset+iw, iw, iw), checkIcon, "label")) {
 				approot.mLang = 1;
 				PlayerPrefs.SetInt ("LANGUAGE", approot.mLang);
 				PlayerPrefs.Save ();
@@ -355,10 +355,10 @@ public class UIControl : MonoBehaviour {
 			GUI.Label(new Rect(50+iw*2, iStart+offset+ offset/2+iw, 400, iw-offset), "French", style2);	
 
 			if (approot.mLang == 2)
-				icon11 = mCheckedIcon;
+				checkIcon = mCheckedIcon;
 			else
-				icon11 = mUnCheckedIcon;
-			if (GUI.Button(new Rect(50, iStart+offset*2+iw*2, iw, iw), icon11, "label")) {
+				checkIcon = mUnCheckedIcon;
+			if (GUI.Button(new Rect(50, iStart+offset*2+iw*2, iw, iw), checkIcon, "label")) {
 				approot.mLang = 2;
 				PlayerPrefs.SetInt ("LANGUAGE", approot.mLang);
 				PlayerPrefs.Save ();
@@ -375,10 +375,10 @@ public class UIControl : MonoBehaviour {
 			GUI.Label(new Rect(50+iw*2, iStart+offset*2+ offset/2+iw*2, 400, iw-offset), "Spanish", style2);	
 
 			if (approot.mLang == 3)
-				icon11 = mCheckedIcon;
+				checkIcon = mCheckedIcon;
 			else
-				icon11 = mUnCheckedIcon;
-			if (GUI.Button(new Rect(50, iStart+offset*3+iw*3, iw, iw), icon11, "label")) {
+				checkIcon = mUnCheckedIcon;
+			if (GUI.Button(new Rect(50, iStart+offset*3+iw*3, iw, iw), checkIcon, "label")) {
 				approot.mLang = 3;
 				PlayerPrefs.SetInt ("LANGUAGE", approot.mLang);
 				PlayerPrefs.Save ();

@@ -573,18 +573,18 @@ public class AppRoot : MonoBehaviour {
 		int btnwidth=20, btnheight=20;
 		int infobox_width = 100;
 		int mybox_height = 250;
-		GUIStyle lineStyle3 = new GUIStyle( GUI.skin.button);
+		GUIStyle quizButtonStyle = new GUIStyle( GUI.skin.button);
 		
 
 		if(Screen.width > 2000  || Screen.height > 2000)
 		{
-			lineStyle3.fontSize = 60;
+			quizButtonStyle.fontSize = 60;
 		}else if (Screen.width > 1400 || Screen.height > 1400) {
-			lineStyle3.fontSize = 45;
+			quizButtonStyle.fontSize = 45;
 		} else if (Screen.width > 850 || Screen.height > 850) {
-			lineStyle3.fontSize = 30;
+			quizButtonStyle.fontSize = 30;
 		} else {
-			lineStyle3.fontSize = 20;
+			quizButtonStyle.fontSize = 20;
 		}
 		
 
@@ -697,11 +697,11 @@ public class AppRoot : MonoBehaviour {
 						mNiceString = "Audio/Bones/" + mNiceName;
 					}
 				}
-				var audio4 = gameObject.AddComponent<AudioSource>();
-				audio4.playOnAwake = false;
-				audio4.clip = (AudioClip)Resources.Load(mNiceString);
-				audio4.volume = 1.0F;
-				audio4.Play();
+				var soundSource = gameObject.AddComponent<AudioSource>();
+				soundSource.playOnAwake = false;
+				soundSource.clip = (AudioClip)Resources.Load(mNiceString);
+				soundSource.volume = 1.0F;
+				soundSource.Play();
 			}
 		}
 
@@ -800,7 +800,7 @@ public class AppRoot : MonoBehaviour {
 			}
 
 
-			if (GUI.Button(new Rect((Screen.width/2)-(2 * btnwidth), Screen.height - btnheight, btnwidth, btnheight), nextString, lineStyle3)) {
+			if (GUI.Button(new Rect((Screen.width/2)-(2 * btnwidth), Screen.height - btnheight, btnwidth, btnheight), nextString, quizButtonStyle)) {
 
 				if(QuizStep)
 				{
@@ -846,22 +846,22 @@ public class AppRoot : MonoBehaviour {
 				}
 			}
 
-			GUIStyle lineStyle2 = new GUIStyle( GUI.skin.box);
+			GUIStyle quizBoxStyle = new GUIStyle( GUI.skin.box);
 			if(Screen.width > 2000  || Screen.height > 2000)
 			{
-				lineStyle2.fontSize = 60;
+				quizBoxStyle.fontSize = 60;
 			}else if (Screen.width > 1400 || Screen.height > 1400) {
-					lineStyle2.fontSize = 45;
+					quizBoxStyle.fontSize = 45;
 				} else if (Screen.width > 850 || Screen.height > 850) {
-					lineStyle2.fontSize = 30;
+					quizBoxStyle.fontSize = 30;
 				} else {
-					lineStyle2.fontSize = 25;
+					quizBoxStyle.fontSize = 25;
 				}
-			lineStyle2.normal.textColor = Color.white;
-			lineStyle2.alignment = TextAnchor.MiddleCenter;
-			lineStyle2.wordWrap = true;
+			quizBoxStyle.normal.textColor = Color.white;
+			quizBoxStyle.alignment = TextAnchor.MiddleCenter;
+			quizBoxStyle.wordWrap = true;
 			
-			lineStyle2.richText = true;
+			quizBoxStyle.richText = true;
 
 			
 			GUI.skin.box.normal.background = TransBoxTex;
@@ -869,9 +869,9 @@ public class AppRoot : MonoBehaviour {
 			{
 				if(Screen.width > 1400 || Screen.height > 1400)
 				{
-					GUI.Box(new Rect(Screen.width/2 - 300, Screen.height/2 - mybox_height, 600, mybox_height*2), langinfo.quizinstrnames[mLang], lineStyle2);
+					GUI.Box(new Rect(Screen.width/2 - 300, Screen.height/2 - mybox_height, 600, mybox_height*2), langinfo.quizinstrnames[mLang], quizBoxStyle);
 				}else{
-					GUI.Box(new Rect(Screen.width/2 - 200, Screen.height/2 - mybox_height, 400, mybox_height*2), langinfo.quizinstrnames[mLang], lineStyle2);
+					GUI.Box(new Rect(Screen.width/2 - 200, Screen.height/2 - mybox_height, 400, mybox_height*2), langinfo.quizinstrnames[mLang], quizBoxStyle);
 				}
 			}
 
@@ -879,15 +879,15 @@ public class AppRoot : MonoBehaviour {
 			{
 				if(Screen.width > 1400 || Screen.height > 1400)
 				{
-					GUI.Box(new Rect(Screen.width/2 - 350, Screen.height/2 - 80, 700, mybox_height*3), QuizFinalString, lineStyle2);
+					GUI.Box(new Rect(Screen.width/2 - 350, Screen.height/2 - 80, 700, mybox_height*3), QuizFinalString, quizBoxStyle);
 				}else{
-					GUI.Box(new Rect(Screen.width/2 - 200, Screen.height/2 - 80, 400, mybox_height*3), QuizFinalString, lineStyle2);
+					GUI.Box(new Rect(Screen.width/2 - 200, Screen.height/2 - 80, 400, mybox_height*3), QuizFinalString, quizBoxStyle);
 				}
 			}
-			GUI.Box(new Rect((Screen.width/2)-(btnwidth - 10), Screen.height - btnheight, btnwidth*2, btnheight), ResultString, lineStyle2);
+			GUI.Box(new Rect((Screen.width/2)-(btnwidth - 10), Screen.height - btnheight, btnwidth*2, btnheight), ResultString, quizBoxStyle);
 
 
-			if ((GUI.Button(new Rect((Screen.width/2)+(btnwidth + 20), Screen.height - btnheight, btnwidth, btnheight), "Leave", lineStyle3))) {
+			if ((GUI.Button(new Rect((Screen.width/2)+(btnwidth + 20), Screen.height - btnheight, btnwidth, btnheight), "Leave", quizButtonStyle))) {
 				ClearQuizObjects();
 				QuizMode = false;
 				ResetObject();
@@ -1489,8 +1489,8 @@ public class AppRoot : MonoBehaviour {
 		{
 			ActionCanvas.SetActive (true);
 			mainUIObj.SetActive(false);
-			ActionMovie m = MovieUI.GetComponent<ActionMovie>();
-			m.SetClipNames(mObjName, mActionStr);
+			ActionMovie movie = MovieUI.GetComponent<ActionMovie>();
+			movie.SetClipNames(mObjName, mActionStr);
 
 		}else{
 			ActionCanvas.SetActive (false);
@@ -2578,15 +2578,15 @@ public class AppRoot : MonoBehaviour {
 		MatArray = new Material[Num];
 		mSelectedObjectArray = new GameObject[Num];
 
-		int gy = 0;
+		int pos = 0;
 		
 		foreach (Transform t in mSelectedObjectUp.GetComponentsInChildren<Transform>())
 		{
 			if (t.gameObject.GetComponent<Renderer>() == null) {} 
 			else
 			{
-				mSelectedObjectArray[gy] = t.gameObject;
-				MatArray[gy] = t.gameObject.GetComponent<Renderer>().material;
+				mSelectedObjectArray[pos] = t.gameObject;
+				MatArray[pos] = t.gameObject.GetComponent<Renderer>().material;
 				
 				int stNum = TransObjArr.Count;
 				bool isTrans = false;
@@ -2604,7 +2604,7 @@ public class AppRoot : MonoBehaviour {
 				}else{
 					t.gameObject.GetComponent<Renderer>().material = HighlightedMat;
 				}
-				gy++;
+				pos++;
 			}
 		}
 		mSelectedObject = null;
@@ -2636,15 +2636,15 @@ public class AppRoot : MonoBehaviour {
 		MatArray = new Material[Num];
 		mSelectedObjectArray = new GameObject[Num];
 
-		int gy = 0;
+		int pos = 0;
 		
 		foreach (Transform t in mSelectedObjectUp.GetComponentsInChildren<Transform>())
 		{
 			if (t.gameObject.GetComponent<Renderer>() == null) {} 
 			else
 			{
-				mSelectedObjectArray[gy] = t.gameObject;
-				MatArray[gy] = t.gameObject.GetComponent<Renderer>().material;
+				mSelectedObjectArray[pos] = t.gameObject;
+				MatArray[pos] = t.gameObject.GetComponent<Renderer>().material;
 				
 				int stNum = TransObjArr.Count;
 				bool isTrans = false;
@@ -2662,7 +2662,7 @@ public class AppRoot : MonoBehaviour {
 				}else{
 					t.gameObject.GetComponent<Renderer>().material = HighlightedMat;
 				}
-				gy++;
+				pos++;
 			}
 		}
 		mSelectedObject = null;
@@ -2953,11 +2953,11 @@ public class AppRoot : MonoBehaviour {
 			return;
 		}
 	
-		Vector2 ff = Input.GetTouch(0).position;
-		Vector2 gg;
-		gg.x = ff.x - 2;
-		gg.y= ff.y;
-		ray = Camera.main.ScreenPointToRay(gg);
+		Vector2 touchPos = Input.GetTouch(0).position;
+		Vector2 nearPos;
+		nearPos.x = touchPos.x - 2;
+		nearPos.y= touchPos.y;
+		ray = Camera.main.ScreenPointToRay(nearPos);
 		if(Physics.Raycast(ray, out hit, 1000)) 
 		{
 			GameObject selectedObject = hit.collider.gameObject;
@@ -2966,9 +2966,9 @@ public class AppRoot : MonoBehaviour {
 			return;
 		}
 
-		gg.x = ff.x + 2;
-		gg.y= ff.y;
-		ray = Camera.main.ScreenPointToRay(gg);
+		nearPos.x = touchPos.x + 2;
+		nearPos.y= touchPos.y;
+		ray = Camera.main.ScreenPointToRay(nearPos);
 		if(Physics.Raycast(ray, out hit, 1000)) 
 		{
 			GameObject selectedObject = hit.collider.gameObject;
@@ -2977,9 +2977,9 @@ public class AppRoot : MonoBehaviour {
 			return;
 		}
 
-		gg.x = ff.x;
-		gg.y= ff.y - 2;
-		ray = Camera.main.ScreenPointToRay(gg);
+		nearPos.x = touchPos.x;
+		nearPos.y= touchPos.y - 2;
+		ray = Camera.main.ScreenPointToRay(nearPos);
 		if(Physics.Raycast(ray, out hit, 1000)) 
 		{
 			GameObject selectedObject = hit.collider.gameObject;
@@ -2988,9 +2988,9 @@ public class AppRoot : MonoBehaviour {
 			return;
 		}
 
-		gg.x = ff.x;
-		gg.y= ff.y + 2;
-		ray = Camera.main.ScreenPointToRay(gg);
+		nearPos.x = touchPos.x;
+		nearPos.y= touchPos.y + 2;
+		ray = Camera.main.ScreenPointToRay(nearPos);
 		if(Physics.Raycast(ray, out hit, 1000)) 
 		{
 			GameObject selectedObject = hit.collider.gameObject;
