@@ -172,13 +172,13 @@ public class UIControl : MonoBehaviour {
 			}
 		}	
 		Image selectImg = image11.GetComponent<Image>();
-		if (approot.mLang == 0) {
+		if (approot.mLang == (int)LANG.EN) {
 			selectImg.sprite = ENsprite;
-		} else if (approot.mLang == 1) {
+		} else if (approot.mLang == (int)LANG.FR) {
 			selectImg.sprite = FRsprite;
-		} else if (approot.mLang == 2) {
+		} else if (approot.mLang == (int)LANG.SP) {
 			selectImg.sprite = ESsprite;
-		} else if (approot.mLang == 3) {
+		} else if (approot.mLang == (int)LANG.DE) {
 			selectImg.sprite = DEsprite;
 		}
 		SetIconText ();
@@ -312,20 +312,20 @@ public class UIControl : MonoBehaviour {
 				offset = 10;
 				style.fontSize = 25;
 			}
-			if (approot.mLang == 0)
+			if (approot.mLang == (int)LANG.EN)
 				checkIcon = mCheckedIcon;
 			else
 				checkIcon = mUnCheckedIcon;
 
 			if (GUI.Button(new Rect(50, iStart, iw, iw), checkIcon, "label")) {
-				approot.mLang = 0;
+				approot.mLang = (int)LANG.EN;
 				PlayerPrefs.SetInt ("LANGUAGE", approot.mLang);
 				PlayerPrefs.Save ();
 				MenuCanvas.SetActive(true);
 				mshowLangBox = false;
 			}
 			if (GUI.Button(new Rect(50+iw, iStart, iw, iw), mEnglishIcon, "label")) {
-				approot.mLang = 0;
+				approot.mLang = (int)LANG.EN;
 				PlayerPrefs.SetInt ("LANGUAGE", approot.mLang);
 				PlayerPrefs.Save ();
 				MenuCanvas.SetActive(true);
@@ -334,19 +334,19 @@ public class UIControl : MonoBehaviour {
 			GUI.Label(new Rect(50+iw*2, iStart + offset/2, 400, iw-offset), "English", style2);
 
 
-			if (approot.mLang == 1)
+			if (approot.mLang == (int)LANG.FR)
 				checkIcon = mCheckedIcon;
 			else
 				checkIcon = mUnCheckedIcon;
 			if (GUI.Button(new Rect(50, iStart+offset+iw, iw, iw), checkIcon, "label")) {
-				approot.mLang = 1;
+				approot.mLang = (int)LANG.FR;
 				PlayerPrefs.SetInt ("LANGUAGE", approot.mLang);
 				PlayerPrefs.Save ();
 				MenuCanvas.SetActive(true);
 				mshowLangBox = false;
 			}
 			if (GUI.Button(new Rect(50+iw, iStart+offset+iw, iw, iw), mFrenchIcon, "label")) {
-				approot.mLang = 1;
+				approot.mLang = (int)LANG.FR;
 				PlayerPrefs.SetInt ("LANGUAGE", approot.mLang);
 				PlayerPrefs.Save ();
 				MenuCanvas.SetActive(true);
@@ -354,19 +354,19 @@ public class UIControl : MonoBehaviour {
 			}
 			GUI.Label(new Rect(50+iw*2, iStart+offset+ offset/2+iw, 400, iw-offset), "French", style2);	
 
-			if (approot.mLang == 2)
+			if (approot.mLang == (int)LANG.SP)
 				checkIcon = mCheckedIcon;
 			else
 				checkIcon = mUnCheckedIcon;
 			if (GUI.Button(new Rect(50, iStart+offset*2+iw*2, iw, iw), checkIcon, "label")) {
-				approot.mLang = 2;
+				approot.mLang = (int)LANG.SP;
 				PlayerPrefs.SetInt ("LANGUAGE", approot.mLang);
 				PlayerPrefs.Save ();
 				MenuCanvas.SetActive(true);
 				mshowLangBox = false;
 			}	
 			if (GUI.Button(new Rect(50+iw, iStart+offset*2+iw*2, iw, iw), mSpanishIcon, "label")) {
-				approot.mLang = 2;
+				approot.mLang = (int)LANG.SP;
 				PlayerPrefs.SetInt ("LANGUAGE", approot.mLang);
 				PlayerPrefs.Save ();
 				MenuCanvas.SetActive(true);
@@ -374,19 +374,19 @@ public class UIControl : MonoBehaviour {
 			}
 			GUI.Label(new Rect(50+iw*2, iStart+offset*2+ offset/2+iw*2, 400, iw-offset), "Spanish", style2);	
 
-			if (approot.mLang == 3)
+			if (approot.mLang == (int)LANG.DE)
 				checkIcon = mCheckedIcon;
 			else
 				checkIcon = mUnCheckedIcon;
 			if (GUI.Button(new Rect(50, iStart+offset*3+iw*3, iw, iw), checkIcon, "label")) {
-				approot.mLang = 3;
+				approot.mLang = (int)LANG.DE;
 				PlayerPrefs.SetInt ("LANGUAGE", approot.mLang);
 				PlayerPrefs.Save ();
 				MenuCanvas.SetActive(true);
 				mshowLangBox = false;
 			}	
 			if (GUI.Button(new Rect(50+iw, iStart+offset*3+iw*3, iw, iw), mGermanIcon, "label")) {
-				approot.mLang = 3;
+				approot.mLang = (int)LANG.DE;
 				PlayerPrefs.SetInt ("LANGUAGE", approot.mLang);
 				PlayerPrefs.Save ();
 				MenuCanvas.SetActive(true);
@@ -1273,7 +1273,7 @@ public class UIControl : MonoBehaviour {
 
 	private void SetIconText()
 	{
-		if (approot.mLang == 1) {
+		if (approot.mLang == (int)LANG.FR) {
 			txt1.text = "vue d'ensemble";     
 			txt2.text = "tête";   
 			txt3.text = "cou";   
@@ -1286,7 +1286,7 @@ public class UIControl : MonoBehaviour {
 			txt10.text = "pied"; 
 			txt11.text = "langues";
 			txt12.text = "quiz";
-		} else if (approot.mLang == 2) {
+		} else if (approot.mLang == (int)LANG.SP) {
 			txt1.text = "visión general";     
 			txt2.text = "cabeza";   
 			txt3.text = "cuello";   
@@ -1299,7 +1299,7 @@ public class UIControl : MonoBehaviour {
 			txt10.text = "pie"; 
 			txt11.text = "Idiomas";
 			txt12.text = "examen";
-		} else if (approot.mLang == 3) {
+		} else if (approot.mLang == (int)LANG.DE) {
 			txt1.text = "Überblick";     
 			txt2.text = "Kopf";   
 			txt3.text = "Hals";   

@@ -125,7 +125,7 @@ public class AppRoot : MonoBehaviour {
 	private int mCurSysID = -1;
 
 	// accesibility Variables
-	public int mLang = 0;
+	public int mLang = (int)LANG.EN;
 	public float mFontZoom = 1f;
 	public bool Loading = false;
 
@@ -234,10 +234,10 @@ public class AppRoot : MonoBehaviour {
 
 		if(!QuizMode)
 		{
-			if(mLang ==0) mObjName = mSelectedObject.name;
+			if(mLang == (int)LANG.EN) mObjName = mSelectedObject.name;
 			else mObjName = TranslateName();
 		}
-		if(mShowBox && mInfoMode == 0 && mLang == 0) DisplayInfo();
+		if(mShowBox && mInfoMode == 0 && mLang == (int)LANG.EN) DisplayInfo();
 
 		if(!QuizMode)
 		{
@@ -674,7 +674,7 @@ public class AppRoot : MonoBehaviour {
 			HideObject();
 		}
 
-		if(mLang == 0 && !QuizMode)
+		if(mLang == (int)LANG.EN && !QuizMode)
 		{	
 			if((GUI.Button(new Rect(Screen.width - ((btnwidth*3/4)+10), 4*btnwidth + 20 + mybox_height, (btnwidth*3/4), (btnwidth*3/4)), mSoundIcon, "label")))
 			{
@@ -707,13 +707,13 @@ public class AppRoot : MonoBehaviour {
 
 		// for language testing
 		Texture2D swapImage;
-		if(mLang == 1)
+		if(mLang == (int)LANG.FR)
 		{
 			swapImage = mFrenchIcon;
-		}else if(mLang == 2)
+		}else if(mLang == (int)LANG.SP)
 		{
 			swapImage = mSpanishIcon;
-		}else if(mLang == 3)
+		}else if(mLang == (int)LANG.DE)
 		{
 			swapImage = mGermanIcon;
 		}else{
@@ -815,7 +815,7 @@ public class AppRoot : MonoBehaviour {
 					{
 						QuizStep = true;
 						QuizCount++;
-						if(mLang == 0)
+						if(mLang == (int)LANG.EN)
 						{
 							mObjName = QuizNames[QuizCount];
 						}else{
@@ -1411,68 +1411,68 @@ public class AppRoot : MonoBehaviour {
 			}
 
 			// English
-			if(mLang == 0) checkIcon = mCheckedIcon;
+			if(mLang == (int)LANG.EN) checkIcon = mCheckedIcon;
 			else checkIcon = mUnCheckedIcon;
 			if(GUI.Button(new Rect(50, top, iconSize, iconSize), checkIcon, "label"))
 			{
-				mLang = 0;
+				mLang = (int)LANG.EN;
 				PlayerPrefs.SetInt("LANGUAGE", mLang);
 				PlayerPrefs.Save();
 			}
 			if(GUI.Button(new Rect(50 + iconSize, top, iconSize, iconSize), mEnglishIcon, "label"))
 			{
-				mLang = 0;
+				mLang = (int)LANG.EN;
 				PlayerPrefs.SetInt("LANGUAGE", mLang);
 				PlayerPrefs.Save();
 			}
 			GUI.Label(new Rect(50 + iconSize*2, top + gap/2, 400, iconSize - gap), "English", nameStyle);
 
 			// French
-			if(mLang == 1) checkIcon = mCheckedIcon;
+			if(mLang == (int)LANG.FR) checkIcon = mCheckedIcon;
 			else checkIcon = mUnCheckedIcon;
 			if(GUI.Button(new Rect(50, top + gap + iconSize, iconSize, iconSize), checkIcon, "label"))
 			{
-				mLang = 1;
+				mLang = (int)LANG.FR;
 				PlayerPrefs.SetInt("LANGUAGE", mLang);
 				PlayerPrefs.Save();
 			}
 			if(GUI.Button(new Rect(50 + iconSize, top + gap + iconSize, iconSize, iconSize), mFrenchIcon, "label"))
 			{
-				mLang = 1;
+				mLang = (int)LANG.FR;
 				PlayerPrefs.SetInt("LANGUAGE", mLang);
 				PlayerPrefs.Save();
 			}
 			GUI.Label(new Rect(50 + iconSize*2, top + gap + gap/2 + iconSize, 400, iconSize - gap), "French", nameStyle);
 
 			// Spanish
-			if(mLang == 2) checkIcon = mCheckedIcon;
+			if(mLang == (int)LANG.SP) checkIcon = mCheckedIcon;
 			else checkIcon = mUnCheckedIcon;
 			if(GUI.Button(new Rect(50, top + gap*2 + iconSize*2, iconSize, iconSize), checkIcon, "label"))
 			{
-				mLang = 2;
+				mLang = (int)LANG.SP;
 				PlayerPrefs.SetInt("LANGUAGE", mLang);
 				PlayerPrefs.Save();
 			}
 			if(GUI.Button(new Rect(50 + iconSize, top + gap*2 + iconSize*2, iconSize, iconSize), mSpanishIcon, "label"))
 			{
-				mLang = 2;
+				mLang = (int)LANG.SP;
 				PlayerPrefs.SetInt("LANGUAGE", mLang);
 				PlayerPrefs.Save();
 			}
 			GUI.Label(new Rect(50 + iconSize*2, top + gap*2 + gap/2 + iconSize*2, 400, iconSize - gap), "Spanish", nameStyle);
 
 			// German
-			if(mLang == 3) checkIcon = mCheckedIcon;
+			if(mLang == (int)LANG.DE) checkIcon = mCheckedIcon;
 			else checkIcon = mUnCheckedIcon;
 			if(GUI.Button(new Rect(50, top + gap*3 + iconSize*3, iconSize, iconSize), checkIcon, "label"))
 			{
-				mLang = 3;
+				mLang = (int)LANG.DE;
 				PlayerPrefs.SetInt("LANGUAGE", mLang);
 				PlayerPrefs.Save();
 			}
 			if(GUI.Button(new Rect(50 + iconSize, top + gap*3 + iconSize*3, iconSize, iconSize), mGermanIcon, "label"))
 			{
-				mLang = 3;
+				mLang = (int)LANG.DE;
 				PlayerPrefs.SetInt("LANGUAGE", mLang);
 				PlayerPrefs.Save();
 			}
@@ -1874,7 +1874,7 @@ public class AppRoot : MonoBehaviour {
 	{
 		mShowBox = true;
 		mInfoMode = 0;
-		if(mLang ==0) DisplayInfo();
+		if(mLang == (int)LANG.EN) DisplayInfo();
 	}
 
 
@@ -2255,7 +2255,7 @@ public class AppRoot : MonoBehaviour {
 		QuizNum = QuizNames.Length;
 		QuizCount = 0;
 
-		if(mLang == 0)
+		if(mLang == (int)LANG.EN)
 		{
 			mObjName = QuizNames[QuizCount];
 		}else{
