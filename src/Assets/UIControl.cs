@@ -254,9 +254,6 @@ public class UIControl : MonoBehaviour {
 			int iStart = 100;
 			int iw = 70;
 
-			int iw3;
-			int iborderOffset;
-
 			GUIStyle style2 = new GUIStyle(GUI.skin.label);
 			style2.alignment = TextAnchor.MiddleLeft;
 			style2.fontSize = 30;
@@ -264,24 +261,12 @@ public class UIControl : MonoBehaviour {
 			GUIStyle style3 = new GUIStyle(GUI.skin.box);
 			if (Screen.width > 2000 || Screen.height > 2000) {
 				style3.fontSize = 55;
-				iw3 = 300;
-				iborderOffset = 100;
-				iborderOffset = 300;
 			} else if (Screen.width > 1400 || Screen.height > 1400) {
 				style3.fontSize = 45;
-				iw3 = 200;
-				iborderOffset = 80;
-				iborderOffset = 200;
 			} else if (Screen.width > 850 || Screen.height > 850) {
 				style3.fontSize = 35;
-				iw3 = 160;
-				iborderOffset = 60;
-				iborderOffset = 80;
 			} else {
 				style3.fontSize = 25;
-				iw3 = 100;
-				iborderOffset = 40;
-				iborderOffset = 40;
 			}
 			style3.normal.textColor = Color.white;
 			style3.alignment = TextAnchor.UpperCenter;

@@ -2356,7 +2356,6 @@ public class AppRoot : MonoBehaviour {
 
 	private string getRealString(string testName)
 	{
-		int mmaxNum;
 		char lastChar; 
 		string mNiceName = string.Empty;
 		string mNiceNameFull = string.Empty;
@@ -2364,7 +2363,6 @@ public class AppRoot : MonoBehaviour {
 		
 
 		
-		mmaxNum=testName.Length;
 		lastChar = testName[testName.Length - 1];
 		if(lastChar == 'L' || lastChar == 'R')
 		{

@@ -29,11 +29,8 @@ public class Translate
 	{
 		string tmp = SelectedObject.name.ToLower();
 
-		GameObject goHit = null;
-		goHit = SelectedObject;
-
 		int mSystemIndex = -1;
-		GameObject gotmp = goHit;
+		GameObject gotmp = SelectedObject;
 		while (true) {
 			//if parent exists...
 			if (gotmp.transform.parent != null){
@@ -425,7 +422,6 @@ public class Translate
 
 	private string getRealString(string testName)
 	{
-		int lenth = testName.Length;
 		string realname = string.Empty;
 		string tmpptn = string.Empty;
 		char lastChar = testName [testName.Length - 1];
