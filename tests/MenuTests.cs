@@ -56,6 +56,7 @@ public class MenuTests
 		string[] menu = app.Run("tap 140 340", "screen");
 
 		Assert.Contains("text MenuCanvas/but2/Text \"Kopf\"", menu);
+		Assert.Contains("text MenuCanvas/but7/Text \"Rücken\"", menu);
 		Assert.Contains("image MenuCanvas/image11 sprite=german color=1,1,1", menu);
 		Assert.DoesNotContain(menu, l => l.StartsWith("gui "));
 		string[] again = app.Restart().Screen();

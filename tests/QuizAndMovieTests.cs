@@ -36,6 +36,10 @@ public class QuizAndMovieTests
 		Assert.Contains(app.Run(Session.Done, "screen"), l => l.Contains("\"<color=#ff0000ff>Fail </color>You scored 1 out of 16"));
 		app.Run(Session.Leave);
 		Assert.NotNull(app.Part("Femur L"));
+
+		app.Run(Session.Quiz, Skeletal, "tap 335 644", Start);
+		string[] asked = Enumerable.Range(0, 15).Select(i => app.Run("screen", Session.Done, Session.Done).First(l => l.StartsWith("gui button 280 0 744 50 "))).ToArray();
+		Assert.Equal(15, asked.Distinct().Count());
 	}
 
 	[Fact]

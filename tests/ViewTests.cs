@@ -106,6 +106,7 @@ public class ViewTests
 		Assert.Equal(new[] { "sound femur" }, app.Run(Session.Sound));
 		app.TapPart("Biceps brachii (long head) L");
 		Assert.Equal(new[] { "sound biceps brachii" }, app.Run(Session.Sound));
+		Assert.Single(UnityEngine.GameObject.Find("mainUI").GetComponentsInChildren<UnityEngine.AudioSource>());
 
 		app.Run(Session.Flag, "tap 140 558", Session.CloseBox);
 		Assert.DoesNotContain(app.Screen(), l => l.EndsWith("\"sound\""));

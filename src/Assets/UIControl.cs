@@ -1291,7 +1291,7 @@ public class UIControl : MonoBehaviour {
 			txt4.text = "Schulter";      
 			txt5.text = "Arm";   
 			txt6.text = "Hand";   
-			txt7.text = "Zurück";   
+			txt7.text = "Rücken";   
 			txt8.text = "Hüfte";   
 			txt9.text = "Bein";   
 			txt10.text = "Fuß";  

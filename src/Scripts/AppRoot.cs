@@ -697,7 +697,8 @@ public class AppRoot : MonoBehaviour {
 						mNiceString = "Audio/Bones/" + mNiceName;
 					}
 				}
-				var soundSource = gameObject.AddComponent<AudioSource>();
+				var soundSource = gameObject.GetComponent<AudioSource>();
+				if(soundSource == null) soundSource = gameObject.AddComponent<AudioSource>();
 				soundSource.playOnAwake = false;
 				soundSource.clip = (AudioClip)Resources.Load(mNiceString);
 				soundSource.volume = 1.0F;

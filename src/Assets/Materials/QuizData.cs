@@ -20,7 +20,7 @@ public class QuizData
 		"Second molar,Second premolar,Wisdom,Temporal,Zygomatic",
 		"Ethmoid,Inferior nasal concha,Central incisor,Canine,First molar,First premolar,Wisdom,lateral incisor,Lacrimal,Palatine,Sphenoid,Vomer",
 		"C01 Atlas,C02 Axis,L01 Vertebra,Sacrum,T01 Vertebra,Body of sternum,Costal cartilages,Floating ribs,Manubrium,True ribs,"+
-		"Vertebrochondral ribs,Xiphoid process,C03 Vertebra,Coccyx,L01 Vertebra",
+		"Vertebrochondral ribs,Xiphoid process,C03 Vertebra,Coccyx,L02 Vertebra",
 		"Clavicle,Scapula,3rd Distal phalanx,3rd Metacarpal,3rd Middle phalanx,3rd Proximal phalanx,"+
 		"Capitate,Hamate,Lunate,Pisiform,Scaphoid,Trapezium,Trapezoid,Triquetral,"+
 		"Humerus,Radius,Ulna,conoid ligament,coracoacromial ligament,trapezoid ligament",
